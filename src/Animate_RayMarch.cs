@@ -7,6 +7,13 @@ public partial class Animate_RayMarch : MonoBehaviour
     [Tooltip("Frequency of the tweak")]
     public float frequency = 1.0f;
 
+    [Tooltip("Lowest and highest value of the tweak")]
+    public float baseline = 0.0f;
+    public float peak = 2.0f;
+
+    float time_ACC;
+    float tweaker;
+
     // Start is called before the first frame update
     void Start()
     {

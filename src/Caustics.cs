@@ -7,6 +7,19 @@ public partial class Caustics : MonoBehaviour
     [Tooltip("Pivot Point Light Degrees Per Second")]
     public float Pivotfreq_DPS = 1.0f;
 
+    [Tooltip("Light turned about Y and Z")]
+    public GameObject pivotPointLight;
+
+    [Tooltip("Base u/v speed and scale of layers 1 and 2")]
+    public float u_Speed_1 = 0.1f, v_Speed_1 = 0.05f, u_Speed_2 = -0.05f, v_Speed_2 = 0.1f;
+    public float u_Scale_1 = 1.0f, v_Scale_1 = 1.0f, u_Scale_2 = 1.5f, v_Scale_2 = 1.5f;
+
+    [Tooltip("Amplitude and frequency of their variation")]
+    public float vary_Speed_Amp_1 = 0.05f, vary_Speed_Freq_1 = 0.5f, vary_Speed_Amp_2 = 0.05f, vary_Speed_Freq_2 = 0.7f;
+    public float vary_Scale_Amp_1 = 0.2f, vary_Scale_Freq_1 = 0.3f, vary_Scale_Amp_2 = 0.2f, vary_Scale_Freq_2 = 0.4f;
+
+    float time_ACC;
+
     // Start is called before the first frame update
     void Start()
     {

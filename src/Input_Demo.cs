@@ -2,6 +2,14 @@ using UnityEngine;
 
 public partial class Input_Demo : MonoBehaviour
 {
+    [Tooltip("Plates, one shown at a time")]
+    public GameObject[] plates;
+
+    [Tooltip("Plate shown at start")]
+    public int currentIDX = 0;
+
+    int lastIDX;
+
     // Start is called before the first frame update
     void Start()
     {

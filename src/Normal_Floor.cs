@@ -7,6 +7,9 @@ public partial class Normal_Floor : MonoBehaviour
     [Tooltip("Pivot Point Light Degrees Per Second")]
     public float Pivotfreq_DPS = 1.0f;
 
+    [Tooltip("Light turned about Y and Z")]
+    public GameObject pivotPointLight;
+
     // Start is called before the first frame update
     void Start()
     {
