@@ -11,12 +11,12 @@ public partial class Caustics : MonoBehaviour
     public GameObject pivotPointLight;
 
     [Tooltip("Base u/v speed and scale of layers 1 and 2")]
-    public float u_Speed_1 = 0.1f, v_Speed_1 = 0.05f, u_Speed_2 = -0.05f, v_Speed_2 = 0.1f;
-    public float u_Scale_1 = 1.0f, v_Scale_1 = 1.0f, u_Scale_2 = 1.5f, v_Scale_2 = 1.5f;
+    public float u_Speed_1 = 0.1f, v_Speed_1 = 0.05f, u_Speed_2 = -0.05f, v_Speed_2 = 0.08f;
+    public float u_Scale_1 = 1.0f, v_Scale_1 = 0.8f, u_Scale_2 = 1.5f, v_Scale_2 = 1.2f;
 
     [Tooltip("Amplitude and frequency of their variation")]
-    public float vary_Speed_Amp_1 = 0.05f, vary_Speed_Freq_1 = 0.5f, vary_Speed_Amp_2 = 0.05f, vary_Speed_Freq_2 = 0.7f;
-    public float vary_Scale_Amp_1 = 0.2f, vary_Scale_Freq_1 = 0.3f, vary_Scale_Amp_2 = 0.2f, vary_Scale_Freq_2 = 0.4f;
+    public float vary_Speed_Amp_1 = 0.05f, vary_Speed_Freq_1 = 0.5f, vary_Speed_Amp_2 = 0.03f, vary_Speed_Freq_2 = 0.7f;
+    public float vary_Scale_Amp_1 = 0.2f, vary_Scale_Freq_1 = 0.3f, vary_Scale_Amp_2 = 0.1f, vary_Scale_Freq_2 = 0.4f;
 
     float time_ACC;
 
