@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Animate_RayMarch : MonoBehaviour
+public class Animate_RayMarch : MonoBehaviour
 {
     Material shaderMAT;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Caustics : MonoBehaviour
+public class Caustics : MonoBehaviour
 {
     Material shaderMAT;
 

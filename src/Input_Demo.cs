@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Input_Demo : MonoBehaviour
+public class Input_Demo : MonoBehaviour
 {
     [Tooltip("Plates, one shown at a time")]
     public GameObject[] plates;

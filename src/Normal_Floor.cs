@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Normal_Floor : MonoBehaviour
+public class Normal_Floor : MonoBehaviour
 {
     public Material shaderMAT;
 
